@@ -1,0 +1,11 @@
+namespace RemoteControl
+{
+    /// <summary>
+    /// Command
+    /// </summary>
+    public interface ICommand
+    {
+        void Excute();
+        void Undo();
+    }
+}
