@@ -25,8 +25,11 @@ namespace Tests
             return writer.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
         }
 
-        private static RemoteControl.RemoteControl NewRemote(Fan fan, Light light, Heater heater)
+        private static RemoteControl.RemoteControl NewRemote()
         {
+            Fan fan = new Fan();
+            Light light = new Light();
+            Heater heater = new Heater();
             RemoteControl.RemoteControl remoteControl = new RemoteControl.RemoteControl();
             remoteControl.SetCommand(0, new FanOnCommand(fan), new FanOffCommand(fan));
             remoteControl.SetCommand(1, new LightOnCommand(light), new LightOffCommand(light));
@@ -53,7 +56,7 @@ namespace Tests
         [Fact]
         public void ButtonsRunTheirSlotsCommands()
         {
-            RemoteControl.RemoteControl remoteControl = NewRemote(new Fan(), new Light(), new Heater());
+            RemoteControl.RemoteControl remoteControl = NewRemote();
 
             string[] lines = Output(() =>
             {
@@ -70,7 +73,7 @@ namespace Tests
         [Fact]
         public void BackButtonUndoesTheLastPressedCommand()
         {
-            RemoteControl.RemoteControl remoteControl = NewRemote(new Fan(), new Light(), new Heater());
+            RemoteControl.RemoteControl remoteControl = NewRemote();
 
             Assert.Equal(new[] { "风扇关了", "风扇开了" }, Output(() =>
             {
@@ -87,7 +90,7 @@ namespace Tests
         [Fact]
         public void EmptySlotsAndNewRemoteDoNothing()
         {
-            RemoteControl.RemoteControl remoteControl = NewRemote(new Fan(), new Light(), new Heater());
+            RemoteControl.RemoteControl remoteControl = NewRemote();
 
             Assert.Empty(Output(() => new RemoteControl.RemoteControl().BackButtonWasPressed()));
             Assert.Empty(Output(() =>
