@@ -260,7 +260,7 @@ namespace RemoteControl
             ICommand NoCommand = new NoCommand();
             onCommands = new ICommand[4];
             offCommands = new ICommand[4];
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < onCommands.Length; i++)
             {
                 onCommands[i] = NoCommand;
                 offCommands[i] = NoCommand;
